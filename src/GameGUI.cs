@@ -12,7 +12,7 @@ public class GameGUI : MonoBehaviour
     {
         if (values.ContainsKey(key))
         {
-            values[key].objparam(param);
+            values[key].objparam?.Invoke(param);
         }
     }
     /// <summary>
