@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class GameGUI : MonoBehaviour
 {
-    public static System.Collections.Generic.Dictionary<string, GUIVal> values = new Dictionary<string, GUIVal>();
+    public static Dictionary<string, GUIVal> values = new Dictionary<string, GUIVal>();
 
     public static void Call(string key, params object[] param)
     {
